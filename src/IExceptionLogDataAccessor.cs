@@ -1,0 +1,7 @@
+namespace Reliable.BusinessDomains.ExceptionLogging
+{
+    public interface IExceptionLogDataAccessor
+    {
+        void Add(System.Exception ex);
+    }
+}
