@@ -31,8 +31,7 @@ namespace Reliable.WebView.DataPersistence.Logs
 
         public void Add(System.Exception ex)
         {
-            ExceptionLog exceptionLog = new ExceptionLog(ex);
-            this.databaseContext.Add(exceptionLog);
+            this.databaseContext.Add(new ExceptionLog(ex));
             this.databaseContext.SaveChanges();
         }
     }
